@@ -1,6 +1,6 @@
-namespace EvreNix
+namespace EvreNix.Model
 {
-    public class SpkcRpt
+    public class ShangpinkuModel
     {
         public int Id { get; set; }
 
