@@ -53,7 +53,7 @@ namespace EvreNix
                 caozuoyuan cm = new caozuoyuan {
                     caozuoyuanzhenshixingming = this.txtRealName.Text,
                     caozuoyuanmingcheng = this.txtUserName.Text,
-                    caozuoyuanmima = CommonHelper.GetMD5(this.pwdPassword.Password)
+                    caozuoyuanmima = SqlHelper.GetMD5(this.pwdPassword.Password)
                 };
                 new caozuoyuanDAL().Insert(cm);
                 base.DialogResult = true;
@@ -67,7 +67,7 @@ namespace EvreNix
                 }
                 else
                 {
-                    string md5 = CommonHelper.GetMD5(pwd);
+                    string md5 = SqlHelper.GetMD5(pwd);
                     new caozuoyuanDAL().Update(this.EditingId, this.txtUserName.Text, this.txtRealName.Text, md5);
                 }
                 base.DialogResult = true;
