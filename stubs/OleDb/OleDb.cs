@@ -17,8 +17,7 @@ namespace System.Data.OleDb
         public OleDbConnection(string connectionString)
         {
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
-            string dataSource = ((string)builder["Data Source"]).Replace('\\', '/');
-            dataSource = dataSource.Replace("|DataDirectory|", AppContext.BaseDirectory.TrimEnd('/') + "/");
+            string dataSource = ((string)builder["Data Source"]).Replace("|DataDirectory|", AppContext.BaseDirectory).Replace('\\', '/');
             Sqlite = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = Path.GetFullPath(dataSource), Pooling = false }.ToString());
         }
 
