@@ -160,6 +160,7 @@ namespace EvreNix
             Font drawFont3 = new System.Drawing.Font("宋体", 9);//"宋体"
             g.DrawString(str1, drawFont2, drawBrush1, 0, 0);
             g1.DrawString(spl1, drawFont3, drawBrush1, 0, 0);//打印文件  
+            drawFont2.Dispose(); drawFont3.Dispose(); drawBrush1.Dispose();
         }
 
         //删除条线

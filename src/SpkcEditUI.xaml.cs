@@ -55,6 +55,8 @@ namespace EvreNix
 
         private void Kongzhi()
         {
+            // An edit form is bound to the stored record: clearing it would blank that record.
+            if (!IsInsert) return;
             tbSpbm.Text = "";
             tbSpmch.Text = "";
             tbSpdw.Text = "";
@@ -81,10 +83,10 @@ namespace EvreNix
             }
 
             ShangpinkuDAL spkc = new ShangpinkuDAL();
-            // The product code decides the action. An existing code is saved with Update even when
-            // the form was opened for insert.
+            // An edit is always saved with Update. An insert is saved with Update too when its
+            // product code already exists.
             ShangpinkuModel spxx = spkc.GetBySpbm(tbSpbm.Text);
-            if (spxx==null)
+            if (spxx==null && IsInsert)
             {
                 ShangpinkuModel spxx1 = (ShangpinkuModel)spxxGrid.DataContext;
                 new ShangpinkuDAL().Insert(spxx1);

@@ -25,7 +25,7 @@ namespace EvreNix
             setDal.SetValue("地址", this.tbDzh.Text);
             setDal.SetValue("电话", this.tbDh.Text);
             setDal.SetValue("广告", this.tbGg.Text);
-            MessageBox.Show("系统信息修改成功。", "提示!", MessageBoxButton.OK, MessageBoxImage.Question);
+            MessageBox.Show("系统信息修改成功。", "提示!", MessageBoxButton.OK, MessageBoxImage.Information);
             base.Close();
         }
 

@@ -19,9 +19,9 @@ namespace EvreNix
         private void btnSerch_Click(object sender, RoutedEventArgs e)
         {
             
-            // SelectedDate.Value throws if either picker was cleared. Both dates are passed as
-            // yyyy-MM-dd strings.
-            XiaoshoubiaoModel[] models = new XiaoshoubiaoDAL().ListDateAll( dpStar.SelectedDate.Value.ToString("yyyy-MM-dd"),  dpEnd.SelectedDate.Value.ToString("yyyy-MM-dd"));
+            // Both dates are passed as yyyy-MM-dd strings. A cleared picker passes null, which
+            // matches no row.
+            XiaoshoubiaoModel[] models = new XiaoshoubiaoDAL().ListDateAll( dpStar.SelectedDate?.ToString("yyyy-MM-dd"),  dpEnd.SelectedDate?.ToString("yyyy-MM-dd"));
             xszbGrid.ItemsSource = models;
         }
 

@@ -65,6 +65,8 @@ namespace EvreNix
 
         private void Kongzhi()
         {
+            // An edit form is bound to the stored record: clearing it would blank that record.
+            if (!this.IsInsert) return;
             this.yyRq.SelectedDate = new DateTime?(DateTime.Today);
             this.tbXm.Text = "";
             this.tbNl.Text = "";

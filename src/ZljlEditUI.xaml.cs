@@ -55,6 +55,8 @@ namespace EvreNix
         //控制重置窗口
         private void Kongzhi()
         {
+            // An edit form is bound to the stored record: clearing it would blank that record.
+            if (!this.IsInsert) return;
             // The reset sets both dates to today, unlike the insert defaults.
             dpZzsj.SelectedDate = DateTime.Today;
             dpFzsj.SelectedDate = DateTime.Today;
