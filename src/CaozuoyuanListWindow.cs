@@ -26,8 +26,7 @@ namespace EvreNix
                     IsInsert = false,
                     EditingId = cz.Id
                 };
-                bool? nullable = wnd.ShowDialog();
-                if (nullable == true)
+                if (wnd.ShowDialog() == true)
                 {
                     this.LoadData();
                 }
@@ -39,8 +38,7 @@ namespace EvreNix
             CaozuoyuanEditWindow wnd = new CaozuoyuanEditWindow {
                 IsInsert = true
             };
-            bool? nullable = wnd.ShowDialog();
-            if (nullable == true)
+            if (wnd.ShowDialog() == true)
             {
                 this.LoadData();
             }

@@ -101,7 +101,7 @@ namespace EvreNix
             form.IsInsert = true;
             bool? ret = form.ShowDialog();
             // Reload only when the entry dialog closes with true.
-            if (ret != null && ret == true)
+            if (ret == true)
             {
                 LoadData();
             }

@@ -23,10 +23,9 @@ namespace EvreNix
         {
             HuiFangEditUI huiFangEditUI = new HuiFangEditUI();
             huiFangEditUI.IsInsert = true;
-            bool? nullable = huiFangEditUI.ShowDialog();
             // Only a DialogResult of true triggers a reload; cancelling or closing the dialog
             // leaves the grid as it was.
-            if ((nullable.GetValueOrDefault() == true) && nullable.HasValue)
+            if (huiFangEditUI.ShowDialog() == true)
             {
                 this.LoadData();
             }
@@ -53,8 +52,7 @@ namespace EvreNix
                 // instead of creating one.
                 huiFangEditUI.IsInsert = false;
                 huiFangEditUI.EditingId = selectedItem.Id;
-                bool? nullable = huiFangEditUI.ShowDialog();
-                if ((nullable.GetValueOrDefault() == true) && nullable.HasValue)
+                if (huiFangEditUI.ShowDialog() == true)
                 {
                     this.LoadData();
                 }

@@ -22,10 +22,9 @@ namespace EvreNix
         {
             YuyueEditUI yuyueEditUI = new YuyueEditUI();
             yuyueEditUI.IsInsert = true;
-            bool? nullable = yuyueEditUI.ShowDialog();
             // ShowDialog returns true only if the dialog set DialogResult to true. Closing or
             // cancelling gives false, and the grid keeps its current rows.
-            if ((nullable.GetValueOrDefault() == true) && nullable.HasValue)
+            if (yuyueEditUI.ShowDialog() == true)
             {
                 this.LoadData();
             }
@@ -58,8 +57,7 @@ namespace EvreNix
                 // record.
                 yuyueEditUI.IsInsert = false;
                 yuyueEditUI.EditingId = selectedItem.Id;
-                bool? nullable = yuyueEditUI.ShowDialog();
-                if ((nullable.GetValueOrDefault() == true) && nullable.HasValue)
+                if (yuyueEditUI.ShowDialog() == true)
                 {
                     this.LoadData();
                 }
