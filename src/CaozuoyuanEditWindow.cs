@@ -2,7 +2,6 @@ namespace EvreNix
 {
     using EvreNix.Dal;
     using EvreNix.Model;
-    using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;

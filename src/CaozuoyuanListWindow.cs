@@ -1,7 +1,6 @@
 namespace EvreNix
 {
     using EvreNix.Dal;
-    using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;

@@ -9,7 +9,6 @@ using EvreNix.Dal;
 using System.Drawing.Printing;
 using System.Drawing;
 using Microsoft.Reporting.WinForms;
-using System.Data.SqlClient;
 using System.Data;
 
 namespace EvreNix

@@ -3,7 +3,6 @@ namespace EvreNix
     using EvreNix.Dal;
     using EvreNix.Model;
     using System;
-    using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Controls;
 
@@ -67,7 +66,7 @@ namespace EvreNix
         {
             // An edit form is bound to the stored record: clearing it would blank that record.
             if (!this.IsInsert) return;
-            this.dpHfrq.SelectedDate = new DateTime?(DateTime.Today);
+            this.dpHfrq.SelectedDate = DateTime.Today;
             this.tbZlys.Text = "";
             this.tbHzxm.Text = "";
             this.tbSfcf.Text = "";
@@ -85,7 +84,7 @@ namespace EvreNix
             if (this.IsInsert)
             {
                 HuifangModel model = new HuifangModel {
-                    Huifangshiji = new DateTime?(DateTime.Today)
+                    Huifangshiji = DateTime.Today
                 };
                 this.hfeditGrid.DataContext = model;
             }

@@ -3,7 +3,6 @@ namespace EvreNix
     using EvreNix.Dal;
     using EvreNix.Model;
     using System;
-    using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Controls;
 
@@ -67,7 +66,7 @@ namespace EvreNix
         {
             // An edit form is bound to the stored record: clearing it would blank that record.
             if (!this.IsInsert) return;
-            this.yyRq.SelectedDate = new DateTime?(DateTime.Today);
+            this.yyRq.SelectedDate = DateTime.Today;
             this.tbXm.Text = "";
             this.tbNl.Text = "";
             this.tbDh.Text = "";
@@ -91,7 +90,7 @@ namespace EvreNix
             if (this.IsInsert)
             {
                 YuyueziliaoModel model = new YuyueziliaoModel {
-                    Yuyueshijian = new DateTime?(DateTime.Today)
+                    Yuyueshijian = DateTime.Today
                 };
                 this.yyeditGrid.DataContext = model;
             }
