@@ -39,16 +39,16 @@ namespace EvreNix
         private void LoadData()
         {
             GouwucheDAL listdal = new GouwucheDAL();
-            GouwucheModel[] morenkaobiao_list = listdal.ListAll();
-            gwcGrid.ItemsSource = morenkaobiao_list;
+            GouwucheModel[] gwcList = listdal.ListAll();
+            gwcGrid.ItemsSource = gwcList;
 
             GetPrintStr dal = new GetPrintStr();
-            double ddd = dal.Dedaozongji();
+            double zongji = dal.Dedaozongji();
             // Clearing the payment box on every reload means a finished sale's payment never
             // carries into the next one.
             tblTotal.Text = "";
             tbFukuan.Text = "";
-            tblTotal.Text+="应收金额："+ddd;
+            tblTotal.Text+="应收金额："+zongji;
         }
 
         //结帐
@@ -78,8 +78,8 @@ namespace EvreNix
             // box and shows the new total.
             dal.insert();
 
-            GouwucheDAL dalger = new GouwucheDAL();
-            dalger.Delete();
+            GouwucheDAL gwcDal = new GouwucheDAL();
+            gwcDal.Delete();
             LoadData();
             MessageBox.Show("结帐完毕，谢谢！");
         }
@@ -144,21 +144,20 @@ namespace EvreNix
 
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            SetDal daldd = new SetDal();
-            GetPrintStr spl = new GetPrintStr();
+            SetDal setDal = new SetDal();
+            GetPrintStr getprintstr = new GetPrintStr();
             // The box was already checked by TryParse in the click handler, so this conversion
             // sees a valid number.
-            string spl1 = spl.Print(Convert.ToDouble(tbFukuan.Text));
-            Graphics g1 = e.Graphics;  //打印机        
-            Graphics g = e.Graphics;
+            string xiaopiao = getprintstr.Print(Convert.ToDouble(tbFukuan.Text));
+            Graphics g = e.Graphics;  //打印机
             System.Drawing.SolidBrush drawBrush1 = new SolidBrush(System.Drawing.Color.Black);//Black
             // The shop name is read from the setting keyed 公司名称 and used as the receipt header.
             // HasMorePages is left false, so the receipt is a single page.
-            string str1 = daldd.GetValue("公司名称");
+            string gongsimingcheng = setDal.GetValue("公司名称");
             Font drawFont2 = new System.Drawing.Font("黑体", 15);
             Font drawFont3 = new System.Drawing.Font("宋体", 9);//"宋体"
-            g.DrawString(str1, drawFont2, drawBrush1, 0, 0);
-            g1.DrawString(spl1, drawFont3, drawBrush1, 0, 0);//打印文件  
+            g.DrawString(gongsimingcheng, drawFont2, drawBrush1, 0, 0);
+            g.DrawString(xiaopiao, drawFont3, drawBrush1, 0, 0);//打印文件  
             drawFont2.Dispose(); drawFont3.Dispose(); drawBrush1.Dispose();
         }
 
@@ -171,7 +170,7 @@ namespace EvreNix
         private void Delete()
         {
             GouwucheModel model = (GouwucheModel)gwcGrid.SelectedItem;
-            GouwucheDAL dedal;
+            GouwucheDAL gwcDal;
 
             if (model == null)
             {
@@ -182,9 +181,9 @@ namespace EvreNix
             MessageBoxResult result = MessageBox.Show("真的要删除:" + model.Shangpinmingcheng + "商品吗？", "提醒", MessageBoxButton.YesNo);
             if (result == MessageBoxResult.Yes)
             {
-                dedal = new GouwucheDAL();
+                gwcDal = new GouwucheDAL();
                 // Removes one cart line by Id. The reload then updates the amount due.
-                dedal.DeleteById(model.Id);
+                gwcDal.DeleteById(model.Id);
                 LoadData();
             }
         }
