@@ -73,8 +73,8 @@ namespace EvreNix
 
         private void LoadData()
         {
-            caozuoyuanDAL ghdal = new caozuoyuanDAL();
-            this.gridOperators.ItemsSource = ghdal.ListAll();
+            caozuoyuanDAL czdal = new caozuoyuanDAL();
+            this.gridOperators.ItemsSource = czdal.ListAll();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)

@@ -55,7 +55,7 @@ namespace EvreNix.Dal
 
         public caozuoyuan[] ListAll()
         {
-            DataTable table = SqlHelper.ExecuteDataTable("select * from caozuoyuan where shifushanchu=0", new OleDbParameter[0]);
+            DataTable table = SqlHelper.ExecuteDataTable("select * from caozuoyuan where shifushanchu=0");
             caozuoyuan[] caozuoyuanArray = new caozuoyuan[table.Rows.Count];
             for (int i = 0; i < table.Rows.Count; i++)
             {
